@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Threading;
+using AlneDex.Guaranting.Services.Implementation.Contracts;
 using AlneDex.Guaranting.Services.Implementation.Tests;
 
 namespace AlneDex.Guaranting.Services
@@ -12,7 +13,7 @@ namespace AlneDex.Guaranting.Services
         /// </summary>
         public static void Main()
         {
-            foreach (var type in new[] { typeof(TestsService) })
+            foreach (var type in new[] { typeof(ContractsService), typeof(TestsService) })
             {
                 var host = new ServiceHost(type);
                 host.Open();

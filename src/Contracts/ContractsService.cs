@@ -2,11 +2,8 @@ using AlneDex.Services.Marketplace.Contracts;
 using AlneDex.Guaranting.Entities;
 using Fenlalio.CommonLibrary.Services;
 using AlneDex.Entities.Marketplace;
-using Fenlalio.CommonLibrary.Services.Contracts.Attributes;
 using System.ServiceModel;
 using AlneDex.Guaranting.Services.Contracts.Contracts;
-using AlneDex.Guaranting.Services.Contracts.ErrorObjects;
-using AlneDex.Guaranting.Services.Implementation.Equipments;
 
 namespace AlneDex.Guaranting.Services.Implementation.Contracts
 {

@@ -6,6 +6,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Threading;
 using System.Xml.Linq;
 using System.Xml.Serialization;
@@ -15,6 +16,56 @@ namespace Fenlalio.CommonLibrary.Entities
     public class EntityBase
     {
         public long Id { get; set; }
+    }
+
+    public class Document : EntityBase
+    {
+        private byte[] content;
+
+        public string FileName { get; set; }
+
+        /// <summary>
+        /// Setting the content sets Hash to its lowercase hex SHA-256.
+        /// </summary>
+        public byte[] Content
+        {
+            get { return content; }
+            set
+            {
+                content = value;
+                using (var sha = SHA256.Create())
+                {
+                    Hash = value == null ? null : string.Concat(sha.ComputeHash(value).Select(b => b.ToString("x2")));
+                }
+            }
+        }
+
+        public string Hash { get; set; }
+        public List<string> SignedBy { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime CreatedOn { get; set; }
+    }
+
+    public class LookupItem
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class Folder
+    {
+        public string Name { get; set; }
+    }
+
+    public class CustomQueryResult
+    {
+        public List<List<string>> Rows { get; set; }
+    }
+
+    public class CustomQueryColumn
+    {
+        public string Name { get; set; }
     }
 
     /// <summary>

@@ -148,4 +148,35 @@ namespace Fenlalio.CommonLibrary.EntitiesBase.SOA
     }
 
     public class IntegrationTestResultDataContractCollection : List<IntegrationTestResultDataContract> { }
+
+    public class DocumentDataContract
+    {
+        public long Id { get; set; }
+        public string FileName { get; set; }
+        public byte[] Content { get; set; }
+        public string Hash { get; set; }
+        public List<string> SignedBy { get; set; }
+    }
+
+    public class LookupItemDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class FolderDataContract
+    {
+        public string Name { get; set; }
+    }
+
+    public class CustomQueryResultDataContract
+    {
+        public List<List<string>> Rows { get; set; }
+    }
+
+    public class CustomQueryColumnDataContract
+    {
+        public string Name { get; set; }
+    }
 }

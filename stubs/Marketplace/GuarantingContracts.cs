@@ -109,4 +109,57 @@ namespace AlneDex.Services.Marketplace.Contracts.Guaranting
         public string CreatedBy { get; set; }
         public DateTime CreatedOn { get; set; }
     }
+
+    public class BuyerGuarantingContractDataContract
+    {
+        public long Id { get; set; }
+        public string Number { get; set; }
+        public long BuyerId { get; set; }
+        public long FinancialEntityId { get; set; }
+        public long TypeId { get; set; }
+        public long StateId { get; set; }
+        public decimal Plafond { get; set; }
+        public string Iban { get; set; }
+    }
+
+    public class BuyerGuarantingContractVersionDataContract
+    {
+        public long Id { get; set; }
+        public long BuyerGuarantingContractId { get; set; }
+        public int VersionNumber { get; set; }
+        public long StateId { get; set; }
+        public decimal Plafond { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime CreatedOn { get; set; }
+    }
+
+    public class SupplierGuarantingContractDataContract
+    {
+        public long Id { get; set; }
+        public string Number { get; set; }
+        public long SupplierId { get; set; }
+        public long FinancialEntityId { get; set; }
+        public List<long> BuyerIds { get; set; }
+    }
+
+    public class GuarantingContractTypeDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class GuarantingContractStateDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class PaymentMapStateDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
 }

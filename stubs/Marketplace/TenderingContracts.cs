@@ -47,4 +47,52 @@ namespace AlneDex.Services.Marketplace.Contracts.Tendering
         public DateTime DueDate { get; set; }
         public long? PaymentMapId { get; set; }
     }
+
+    public class FinancialDocumentDataContract
+    {
+        public long Id { get; set; }
+        public string Number { get; set; }
+        public long TypeId { get; set; }
+        public long StateId { get; set; }
+        public long StateByFinancialEntityId { get; set; }
+        public long BuyerId { get; set; }
+        public long SupplierId { get; set; }
+        public long FinancialConditionId { get; set; }
+        public long? FinancialDossierId { get; set; }
+        public decimal Amount { get; set; }
+        public DateTime IssueDate { get; set; }
+        public DateTime DueDate { get; set; }
+    }
+
+    public class FinancialDocumentStateDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public bool ByFinancialEntity { get; set; }
+    }
+
+    public class FinancialDocumentTypeDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public bool IsCreditNote { get; set; }
+    }
+
+    public class FinancialConditionDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public int PaymentDays { get; set; }
+    }
+
+    public class FinancialDossierDataContract
+    {
+        public long Id { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public long BuyerId { get; set; }
+    }
 }
