@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using AlneDex.Entities.Marketplace;
 using AlneDex.Guaranting.Services.Implementation.Contracts;
 using AlneDex.Services.Community.Contracts.Companies;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
 using AlneDex.Services.Marketplace.Contracts.Tendering;
-using Fenlalio.CommonLibrary.Entities;
 using Fenlalio.CommonLibrary.SOA;
 using Xunit;
 
@@ -70,11 +68,7 @@ namespace Guaranting.Tests
         [Fact]
         public void CudPaymentMapRefusesAMapThatIsNotDraftAndChangesNothing()
         {
-            using (var context = new RepositoryContext())
-            {
-                context.Get<PaymentMap>(1).StateId = 2;
-                context.SaveChanges();
-            }
+            StandIns.SetMapState(1, 2);
             var request = new CUDPaymentMapRequestMessage(StandIns.Info("alpha.user"))
             {
                 EntitiesToCreate = new List<PaymentMapDataContract> { new PaymentMapDataContract { BuyerGuarantingContractId = 1, FinancialDocumentIds = new List<long> { 3 } } },

@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
+using AlneDex.Entities.Marketplace;
 using AlneDex.Services.Community.Implementation.Companies;
 using AlneDex.Services.Marketplace.Implementation.Guaranting;
 using AlneDex.Services.Marketplace.Implementation.Tendering;
+using Fenlalio.CommonLibrary.Entities;
 using Fenlalio.CommonLibrary.SOA;
 using Xunit;
 
@@ -48,6 +50,18 @@ namespace Guaranting.Tests
         {
             var folder = AppDomain.CurrentDomain.BaseDirectory;
             File.Copy(Path.Combine(folder, "Data", "Marketplace.xml"), Path.Combine(folder, "Marketplace.xml"), true);
+        }
+
+        /// <summary>
+        /// Puts a payment map of the seed in another state, as the approval flow would.
+        /// </summary>
+        public static void SetMapState(long mapId, long stateId)
+        {
+            using (var context = new RepositoryContext())
+            {
+                context.Get<PaymentMap>(mapId).StateId = stateId;
+                context.SaveChanges();
+            }
         }
 
         public static MessageInfo Info(string userCode)

@@ -26,7 +26,19 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitGuarantingContractManagementModel is written by issue 4");
+            Output = Init(Input, new InitGuarantingContractManagementModelBusinessTransactionOuput());
+        }
+
+        /// <summary>
+        /// The search and the contract type and state lookups, shared with the bulk-action model.
+        /// </summary>
+        internal static TOutput Init<TOutput>(ManagementModelBusinessTransactionInput input, TOutput output)
+            where TOutput : InitGuarantingContractManagementModelBusinessTransactionOuput
+        {
+            ManagementModel.Search(input, output, GuarantingContractSearchQuery.Execute, input.PerpectiveName);
+            output.GuarantingContractTypes = RepositoryContext.Current.Query<GuarantingContractType>();
+            output.GuarantingContractStates = RepositoryContext.Current.Query<GuarantingContractState>();
+            return output;
         }
     }
 
@@ -45,7 +57,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitGuarantingContractManagementBulkActionModel is written by issue 4");
+            Output = InitGuarantingContractManagementModelBusinessTransaction.Init(Input, new InitGuarantingContractManagementBulkActionModelBusinessTransactionOuput());
+            Output.BuyerGuarantingContractsSelected = Output.MatchingResult?.Select(row => row.Id).ToList();
         }
     }
 
@@ -77,7 +90,22 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitBuyerGuarantingContractEditModel is written by issue 4");
+            var context = RepositoryContext.Current;
+            Output = new InitBuyerGuarantingContractEditModelBusinessTransactionOuput();
+            if (!Input.Id.HasValue)
+            {
+                Output.FoundCompanies = GuarantingRules.CompaniesWithoutGuaranting();
+                return;
+            }
+            var contract = context.Get<BuyerGuarantingContract>(Input.Id.Value);
+            Output.BuyerGuarantingContract = contract;
+            Output.Buyer = context.Get<Company>(contract.BuyerId);
+            Output.FinancialEntity = context.Get<Company>(contract.FinancialEntityId);
+            Output.CompanyName = Output.Buyer.Name;
+            Output.IBAN = contract.Iban;
+            Output.FinancialDocuments = context.Query<PaymentMap>().Where(m => m.BuyerGuarantingContractId == contract.Id).SelectMany(GuarantingRules.DocumentsOf).ToList();
+            Output.PendingPaymentAmount = GuarantingRules.PendingAmountOf(contract);
+            Output.AvailablePlafond = contract.Plafond - Output.PendingPaymentAmount;
         }
     }
 
@@ -100,7 +128,7 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitBuyerGuarantingContractVersionDisplayModel is written by issue 4");
+            Output = new InitBuyerGuarantingContractVersionDisplayModelBusinessTransactionOuput { BuyerGuarantingContractVersion = RepositoryContext.Current.Get<BuyerGuarantingContractVersion>(Input.Id.Value) };
         }
     }
 
@@ -119,7 +147,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("BuyerGuarantingContractActivate is written by issue 4");
+            GuarantingRules.ChangeState(Input.BuyerGuarantingContractIds, "ACTIVE", c => GuarantingRules.StateOf(c) == "INACTIVE" ? null : "is not INACTIVE", SessionInfo.UserCode);
+            Output = new BuyerGuarantingContractActivateBusinessTransactionOuput();
         }
     }
 
@@ -138,7 +167,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("BuyerGuarantingContractDeactivate is written by issue 4");
+            GuarantingRules.ChangeState(Input.BuyerGuarantingContractIds, "INACTIVE", c => GuarantingRules.StateOf(c) == "ACTIVE" ? null : "is not ACTIVE", SessionInfo.UserCode);
+            Output = new BuyerGuarantingContractDeactivateBusinessTransactionOuput();
         }
     }
 
@@ -157,7 +187,10 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("BuyerGuarantingContractClose is written by issue 4");
+            GuarantingRules.ChangeState(Input.BuyerGuarantingContractIds, "CLOSED",
+                c => GuarantingRules.StateOf(c) == "CLOSED" ? "is already CLOSED" : GuarantingRules.PendingMapsOf(c).Any() ? "has pending payment maps" : null,
+                SessionInfo.UserCode);
+            Output = new BuyerGuarantingContractCloseBusinessTransactionOuput();
         }
     }
 
@@ -184,7 +217,19 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitSupplierGuarantingContractEditModel is written by issue 4");
+            var context = RepositoryContext.Current;
+            Output = new InitSupplierGuarantingContractEditModelBusinessTransactionOuput();
+            if (!Input.Id.HasValue)
+            {
+                var activeId = GuarantingRules.ContractStateId("ACTIVE");
+                Output.BuyerCompanies = context.Query<Company>().Where(c => context.Query<BuyerGuarantingContract>().Any(b => b.BuyerId == c.Id && b.StateId == activeId)).ToList();
+                return;
+            }
+            var contract = context.Get<SupplierGuarantingContract>(Input.Id.Value);
+            Output.SupplierGuarantingContract = contract;
+            Output.Supplier = context.Get<Company>(contract.SupplierId);
+            Output.FinancialEntity = context.Get<Company>(contract.FinancialEntityId);
+            Output.BuyerCompanies = contract.BuyerIds.Select(id => context.Get<Company>(id)).ToList();
         }
     }
 
@@ -208,7 +253,9 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("CompanySearchWithoutGuaranting is written by issue 4");
+            var filters = string.IsNullOrEmpty(Input.CompanyName) ? null : new Dictionary<string, string> { { "Name", Input.CompanyName } };
+            var parameters = new QueryParametersDataContract { Filters = filters, StartIndex = Input.StartIdx, EndIndex = Input.EndIdx };
+            Output = new CompanySearchWithoutGuarantingBusinessTransactionOuput { Companies = parameters.Apply(GuarantingRules.CompaniesWithoutGuaranting()) };
         }
     }
 }

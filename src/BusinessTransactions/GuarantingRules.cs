@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using AlneDex.Entities.Marketplace;
+using Fenlalio.CommonLibrary.Entities;
+
+namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
+{
+    /// <summary>
+    /// The rules the business transactions share, over the open repository context.
+    /// </summary>
+    internal static class GuarantingRules
+    {
+        private static readonly string[] PendingMapStates = { "PENDING_APPROVAL", "SENT_FOR_PAYMENT", "EXPORTED" };
+
+        private static RepositoryContext Context
+        {
+            get { return RepositoryContext.Current; }
+        }
+
+        public static long CompanyIdOf(string userCode)
+        {
+            var user = Context.Query<User>().SingleOrDefault(u => u.Code == userCode);
+            if (user == null)
+            {
+                throw new InvalidOperationException("User " + userCode + " not found");
+            }
+            return user.CompanyId;
+        }
+
+        public static string StateOf(BuyerGuarantingContract contract)
+        {
+            return Context.Get<GuarantingContractState>(contract.StateId).Code;
+        }
+
+        public static string StateOf(PaymentMap map)
+        {
+            return Context.Get<PaymentMapState>(map.StateId).Code;
+        }
+
+        public static long ContractStateId(string code)
+        {
+            return Context.Query<GuarantingContractState>().Single(s => s.Code == code).Id;
+        }
+
+        public static long MapStateId(string code)
+        {
+            return Context.Query<PaymentMapState>().Single(s => s.Code == code).Id;
+        }
+
+        public static long DocumentStateId(string code, bool byFinancialEntity)
+        {
+            return Context.Query<FinancialDocumentState>().Single(s => s.Code == code && s.ByFinancialEntity == byFinancialEntity).Id;
+        }
+
+        /// <summary>
+        /// The buyer contract of the company that is not CLOSED, or null.
+        /// </summary>
+        public static BuyerGuarantingContract OpenContractOf(long companyId)
+        {
+            return Context.Query<BuyerGuarantingContract>().FirstOrDefault(c => c.BuyerId == companyId && StateOf(c) != "CLOSED");
+        }
+
+        public static List<LookupItem> CompaniesWithoutGuaranting()
+        {
+            return Context.Query<Company>().Where(c => OpenContractOf(c.Id) == null).OrderBy(c => c.Name)
+                .Select(c => new LookupItem { Id = c.Id, Code = c.Code, Name = c.Name }).ToList();
+        }
+
+        public static List<FinancialDocument> DocumentsOf(PaymentMap map)
+        {
+            return map.FinancialDocumentIds.Select(id => Context.Get<FinancialDocument>(id)).ToList();
+        }
+
+        public static decimal TotalOf(PaymentMap map)
+        {
+            return DocumentsOf(map).Sum(d => d.Amount);
+        }
+
+        /// <summary>
+        /// The contract's maps in PENDING_APPROVAL, SENT_FOR_PAYMENT or EXPORTED.
+        /// </summary>
+        public static List<PaymentMap> PendingMapsOf(BuyerGuarantingContract contract)
+        {
+            return Context.Query<PaymentMap>().Where(m => m.BuyerGuarantingContractId == contract.Id && PendingMapStates.Contains(StateOf(m))).ToList();
+        }
+
+        public static decimal PendingAmountOf(BuyerGuarantingContract contract)
+        {
+            return PendingMapsOf(contract).Sum(TotalOf);
+        }
+
+        /// <summary>
+        /// Moves every contract to the state, adding a version for each; the first contract that
+        /// breaks the rule (brokenRule gives its reason) stops the whole change.
+        /// </summary>
+        public static void ChangeState(IEnumerable<long> contractIds, string state, Func<BuyerGuarantingContract, string> brokenRule, string userCode)
+        {
+            foreach (var id in contractIds)
+            {
+                var contract = Context.Get<BuyerGuarantingContract>(id);
+                var reason = brokenRule(contract);
+                if (reason != null)
+                {
+                    throw new InvalidOperationException("BuyerGuarantingContract " + id + " " + reason);
+                }
+                contract.StateId = ContractStateId(state);
+                var versions = Context.Query<BuyerGuarantingContractVersion>().Where(v => v.BuyerGuarantingContractId == id);
+                Context.Add(new BuyerGuarantingContractVersion
+                {
+                    BuyerGuarantingContractId = id,
+                    VersionNumber = versions.Select(v => v.VersionNumber).DefaultIfEmpty().Max() + 1,
+                    StateId = contract.StateId,
+                    Plafond = contract.Plafond,
+                    CreatedBy = userCode,
+                    CreatedOn = DateTime.Now
+                });
+            }
+        }
+    }
+}
