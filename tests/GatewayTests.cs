@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using AlneDex.Entities.Marketplace;
 using AlneDex.Guaranting.Services.Implementation.Contracts;
 using AlneDex.Services.Community.Contracts.Companies;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
@@ -68,7 +69,7 @@ namespace Guaranting.Tests
         [Fact]
         public void CudPaymentMapRefusesAMapThatIsNotDraftAndChangesNothing()
         {
-            StandIns.SetMapState(1, 2);
+            StandIns.Change<PaymentMap>(1, m => m.StateId = 2);
             var request = new CUDPaymentMapRequestMessage(StandIns.Info("alpha.user"))
             {
                 EntitiesToCreate = new List<PaymentMapDataContract> { new PaymentMapDataContract { BuyerGuarantingContractId = 1, FinancialDocumentIds = new List<long> { 3 } } },

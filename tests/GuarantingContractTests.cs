@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
+using AlneDex.Entities.Marketplace;
 using AlneDex.Guaranting.Services.Contracts.Contracts;
 using AlneDex.Guaranting.Services.Implementation.Contracts;
 using Fenlalio.CommonLibrary.SOA;
@@ -76,7 +77,7 @@ namespace Guaranting.Tests
         [Fact]
         public void BuyerEditModelGivesPlafondFiguresOrCompaniesWithoutGuaranting()
         {
-            StandIns.SetMapState(1, 2);
+            StandIns.Change<PaymentMap>(1, m => m.StateId = 2);
 
             var model = service.InitBuyerGuarantingContractEditModel(new InitBuyerGuarantingContractEditModelRequestMessage(StandIns.Info("omega.user")) { Id = 1 });
             var empty = service.InitBuyerGuarantingContractEditModel(new InitBuyerGuarantingContractEditModelRequestMessage(StandIns.Info("omega.user")));
@@ -114,7 +115,7 @@ namespace Guaranting.Tests
             Assert.Contains("BuyerGuarantingContract 1 is not INACTIVE", Assert.ThrowsAny<FaultException>(() => service.BuyerGuarantingContractActivate(activate)).Message);
             Assert.Equal("INACTIVE", StateOf(2));
 
-            StandIns.SetMapState(1, 4);
+            StandIns.Change<PaymentMap>(1, m => m.StateId = 4);
             var close = new BuyerGuarantingContractCloseRequestMessage(StandIns.Info("omega.user")) { BuyerGuarantingContractIds = new List<long> { 1 } };
             Assert.Contains("has pending payment maps", Assert.ThrowsAny<FaultException>(() => service.BuyerGuarantingContractClose(close)).Message);
             Assert.Equal("ACTIVE", StateOf(1));

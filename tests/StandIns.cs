@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
-using AlneDex.Entities.Marketplace;
 using AlneDex.Services.Community.Implementation.Companies;
 using AlneDex.Services.Marketplace.Implementation.Guaranting;
 using AlneDex.Services.Marketplace.Implementation.Tendering;
@@ -53,13 +52,13 @@ namespace Guaranting.Tests
         }
 
         /// <summary>
-        /// Puts a payment map of the seed in another state, as the approval flow would.
+        /// Changes an entity of the repository as a step outside this program would.
         /// </summary>
-        public static void SetMapState(long mapId, long stateId)
+        public static void Change<T>(long id, Action<T> change) where T : EntityBase
         {
             using (var context = new RepositoryContext())
             {
-                context.Get<PaymentMap>(mapId).StateId = stateId;
+                change(context.Get<T>(id));
                 context.SaveChanges();
             }
         }

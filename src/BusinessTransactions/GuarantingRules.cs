@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Text;
 using AlneDex.Entities.Marketplace;
 using Fenlalio.CommonLibrary.Entities;
 
@@ -116,6 +118,61 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
                     CreatedOn = DateTime.Now
                 });
             }
+        }
+
+        /// <summary>
+        /// Moves every map to the state; the first map that breaks the rule (brokenRule gives its
+        /// reason) stops the whole change.
+        /// </summary>
+        public static void ChangeState(IEnumerable<long> mapIds, string state, Func<PaymentMap, string> brokenRule)
+        {
+            foreach (var id in mapIds)
+            {
+                var map = Context.Get<PaymentMap>(id);
+                var reason = brokenRule(map);
+                if (reason != null)
+                {
+                    throw new InvalidOperationException("PaymentMap " + id + " " + reason);
+                }
+                map.StateId = MapStateId(state);
+            }
+        }
+
+        /// <summary>
+        /// The contract buyer's ISSUED invoices that no map holds yet.
+        /// </summary>
+        public static List<FinancialDocument> CandidatesOf(BuyerGuarantingContract contract)
+        {
+            var issuedId = DocumentStateId("ISSUED", false);
+            return Context.Query<FinancialDocument>().Where(d => d.BuyerId == contract.BuyerId && d.StateId == issuedId
+                && !Context.Get<FinancialDocumentType>(d.TypeId).IsCreditNote && !InAnyMap(d)).ToList();
+        }
+
+        public static bool InAnyMap(FinancialDocument document)
+        {
+            return Context.Query<PaymentMap>().Any(m => m.FinancialDocumentIds.Contains(document.Id));
+        }
+
+        public static string Amount(decimal amount)
+        {
+            return amount.ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Adds a document holding the lines as UTF-8 text.
+        /// </summary>
+        public static Document NewDocument(string fileName, IEnumerable<string> lines, string userCode)
+        {
+            var document = new Document
+            {
+                FileName = fileName,
+                Content = Encoding.UTF8.GetBytes(string.Join("\n", lines)),
+                SignedBy = new List<string>(),
+                CreatedBy = userCode,
+                CreatedOn = DateTime.Now
+            };
+            Context.Add(document);
+            return document;
         }
     }
 }

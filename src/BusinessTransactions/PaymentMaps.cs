@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using AlneDex.Entities.Marketplace;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
@@ -27,7 +28,21 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitPaymentMapManagementModel is written by issue 5");
+            Output = Init(Input, new InitPaymentMapManagementModelBusinessTransactionOuput());
+        }
+
+        /// <summary>
+        /// The search, the map states and the logged user's company contract, shared with the
+        /// bulk-action model.
+        /// </summary>
+        internal static TOutput Init<TOutput>(ManagementModelBusinessTransactionInput input, TOutput output)
+            where TOutput : InitPaymentMapManagementModelBusinessTransactionOuput
+        {
+            ManagementModel.Search(input, output, PaymentMapSearchQuery.Execute, input.PerpectiveName);
+            output.PaymentMapStates = RepositoryContext.Current.Query<PaymentMapState>();
+            output.BuyerGuarantingContract = GuarantingRules.OpenContractOf(GuarantingRules.CompanyIdOf(input.LoggedUserCode));
+            output.IsBuyerGuarantingContractActive = output.BuyerGuarantingContract != null && GuarantingRules.StateOf(output.BuyerGuarantingContract) == "ACTIVE";
+            return output;
         }
     }
 
@@ -46,7 +61,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitPaymentMapManagementBulkActionModel is written by issue 5");
+            Output = InitPaymentMapManagementModelBusinessTransaction.Init(Input, new InitPaymentMapManagementBulkActionModelBusinessTransactionOuput());
+            Output.PaymentMapsSelected = Output.MatchingResult?.Select(row => row.Id).ToList();
         }
     }
 
@@ -62,7 +78,9 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitPaymentMapBankManagementModel is written by issue 5");
+            var states = new[] { "SENT_FOR_PAYMENT", "EXPORTED", "PAID" };
+            Output = new InitPaymentMapBankManagementModelBusinessTransactionOuput();
+            ManagementModel.Search(Input, Output, PaymentMapSearchQuery.Execute, "FinancialEntity", row => states.Contains(row.StateCode));
         }
     }
 
@@ -103,7 +121,41 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("InitPaymentMapEditModel is written by issue 5");
+            var context = RepositoryContext.Current;
+            var user = SessionInfo.UserCode;
+            Output = new InitPaymentMapEditModelBusinessTransactionOuput();
+            if (Input.Id.HasValue)
+            {
+                var map = context.Get<PaymentMap>(Input.Id.Value);
+                Output.PaymentMap = map;
+                Output.BuyerGuarantingContract = context.Get<BuyerGuarantingContract>(map.BuyerGuarantingContractId);
+                Output.FinancialDocuments = GuarantingRules.DocumentsOf(map);
+                Output.CreatedBy = map.CreatedBy;
+                Output.CustomOwnerCodes = context.Query<User>().Where(u => u.CompanyId == Output.BuyerGuarantingContract.BuyerId).Select(u => u.Code).ToList();
+                Output.CustomOwnerTypes = Output.CustomOwnerCodes.Select(code => "Buyer").ToList();
+                if (map.DocumentId.HasValue)
+                {
+                    Output.DocumentToSign = context.Get<Document>(map.DocumentId.Value);
+                    Output.PaymentMapIsSignedByUser = Output.DocumentToSign.SignedBy.Contains(user);
+                    Output.SignAllDocumentIds = new List<long> { Output.DocumentToSign.Id };
+                    Output.SignDocumentIds = Output.PaymentMapIsSignedByUser.Value ? new List<long>() : new List<long> { Output.DocumentToSign.Id };
+                }
+                var settings = ConfigurationManager.AppSettings;
+                Output.SignatureType = settings["PaymentMapSignatureType"];
+                Output.ProcessCodeBuyer = settings["PaymentMapProcessCodeBuyer"];
+                Output.ProcessCodeSupplier = settings["PaymentMapProcessCodeSupplier"];
+                Output.CreateDefaultOwners = bool.Parse(settings["PaymentMapCreateDefaultOwners"]);
+            }
+            else
+            {
+                Output.BuyerGuarantingContract = GuarantingRules.OpenContractOf(GuarantingRules.CompanyIdOf(user));
+                if (Output.BuyerGuarantingContract == null)
+                {
+                    throw new InvalidOperationException("The company of user " + user + " has no buyer guaranting contract");
+                }
+            }
+            Output.IsBuyerGuarantingContractActive = GuarantingRules.StateOf(Output.BuyerGuarantingContract) == "ACTIVE";
+            Output.FinancialDocumentSearchResults = GuarantingRules.CandidatesOf(Output.BuyerGuarantingContract);
         }
     }
 
@@ -122,7 +174,26 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("PaymentMapSendToApproval is written by issue 5");
+            var context = RepositoryContext.Current;
+            GuarantingRules.ChangeState(Input.PaymentMapIds, "PENDING_APPROVAL", map =>
+            {
+                var contract = context.Get<BuyerGuarantingContract>(map.BuyerGuarantingContractId);
+                var state = GuarantingRules.StateOf(map);
+                if (state != "DRAFT" && state != "REJECTED")
+                {
+                    return "is not DRAFT or REJECTED";
+                }
+                if (map.FinancialDocumentIds.Count == 0)
+                {
+                    return "has no financial documents";
+                }
+                if (GuarantingRules.StateOf(contract) != "ACTIVE")
+                {
+                    return "belongs to a contract that is not ACTIVE";
+                }
+                return GuarantingRules.TotalOf(map) > contract.Plafond - GuarantingRules.PendingAmountOf(contract) ? "exceeds the available plafond" : null;
+            });
+            Output = new PaymentMapSendToApprovalBusinessTransactionOuput();
         }
     }
 
@@ -141,7 +212,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("PaymentMapReject is written by issue 5");
+            GuarantingRules.ChangeState(Input.PaymentMapIds, "REJECTED", map => GuarantingRules.StateOf(map) == "PENDING_APPROVAL" ? null : "is not PENDING_APPROVAL");
+            Output = new PaymentMapRejectBusinessTransactionOuput();
         }
     }
 
@@ -160,7 +232,13 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("PaymentMapSendForPayment is written by issue 5");
+            GuarantingRules.ChangeState(Input.PaymentMapIds, "SENT_FOR_PAYMENT", map => GuarantingRules.StateOf(map) == "PENDING_APPROVAL" ? null : "is not PENDING_APPROVAL");
+            var guaranteedId = GuarantingRules.DocumentStateId("GUARANTEED", true);
+            foreach (var document in Input.PaymentMapIds.SelectMany(id => GuarantingRules.DocumentsOf(RepositoryContext.Current.Get<PaymentMap>(id))))
+            {
+                document.StateByFinancialEntityId = guaranteedId;
+            }
+            Output = new PaymentMapSendForPaymentBusinessTransactionOuput();
         }
     }
 
@@ -182,7 +260,16 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("CreatePaymentMapSignatureData is written by issue 5");
+            var context = RepositoryContext.Current;
+            var map = context.Get<PaymentMap>(Input.PaymentMapId);
+            var contract = context.Get<BuyerGuarantingContract>(map.BuyerGuarantingContractId);
+            var documents = GuarantingRules.DocumentsOf(map);
+            var lines = new List<string> { map.Id.ToString(), context.Get<Company>(contract.BuyerId).Name, context.Get<Company>(contract.FinancialEntityId).Name };
+            lines.AddRange(documents.Select(d => d.Number + ";" + context.Get<Company>(d.SupplierId).Code + ";" + GuarantingRules.Amount(d.Amount)));
+            lines.Add(GuarantingRules.Amount(documents.Sum(d => d.Amount)));
+            var document = GuarantingRules.NewDocument("PaymentMap_" + map.Id + ".txt", lines, SessionInfo.UserCode);
+            map.DocumentId = document.Id;
+            Output = new CreatePaymentMapSignatureDataBusinessTransactionOuput { PaymentMapDocument = document };
         }
     }
 
@@ -205,7 +292,12 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("IsPaymentMapSignedByUser is written by issue 5");
+            var context = RepositoryContext.Current;
+            var map = context.Get<PaymentMap>(Input.PaymentMapId);
+            Output = new IsPaymentMapSignedByUserBusinessTransactionOuput
+            {
+                PaymentMapIsSignedByUser = map.DocumentId.HasValue && context.Get<Document>(map.DocumentId.Value).SignedBy.Contains(Input.UserCode)
+            };
         }
     }
 
@@ -228,7 +320,26 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 
         protected override void ExecuteInternal()
         {
-            throw new NotImplementedException("ApplyCreditNotes is written by issue 5");
+            var context = RepositoryContext.Current;
+            var map = context.Get<PaymentMap>(Input.PaymentMapId.Value);
+            Output = new ApplyCreditNotesBusinessTransactionOuput();
+            if (GuarantingRules.StateOf(map) != "DRAFT")
+            {
+                Output.ErrorMessage = "PaymentMap " + map.Id + " is not DRAFT";
+                return;
+            }
+            var buyerId = context.Get<BuyerGuarantingContract>(map.BuyerGuarantingContractId).BuyerId;
+            var supplierIds = GuarantingRules.DocumentsOf(map).Select(d => d.SupplierId).ToList();
+            var issuedId = GuarantingRules.DocumentStateId("ISSUED", false);
+            var creditNotes = context.Query<FinancialDocument>().Where(d => d.BuyerId == buyerId && supplierIds.Contains(d.SupplierId) && d.StateId == issuedId
+                && context.Get<FinancialDocumentType>(d.TypeId).IsCreditNote && !GuarantingRules.InAnyMap(d)).ToList();
+            if (creditNotes.Count == 0)
+            {
+                Output.ErrorMessage = "No credit note to apply to PaymentMap " + map.Id;
+                return;
+            }
+            map.FinancialDocumentIds.AddRange(creditNotes.Select(d => d.Id));
+            Output.Success = true;
         }
     }
 }

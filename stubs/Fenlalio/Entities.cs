@@ -125,7 +125,7 @@ namespace Fenlalio.CommonLibrary.Entities
             if (!lists.TryGetValue(typeof(T), out list))
             {
                 var element = document.Root.Element(ElementName(typeof(T)));
-                list = element == null ? new List<T>() : (List<T>)new XmlSerializer(typeof(List<T>)).Deserialize(element.CreateReader());
+                list = element == null ? new List<T>() : (List<T>)new XmlSerializer(typeof(List<T>)).Deserialize(new StringReader(element.ToString()));
                 lists.Add(typeof(T), list);
             }
             return (List<T>)list;
@@ -158,12 +158,9 @@ namespace Fenlalio.CommonLibrary.Entities
             foreach (var pair in lists)
             {
                 document.Root.Elements(ElementName(pair.Key)).Remove();
-                var written = new XDocument();
-                using (var writer = written.CreateWriter())
-                {
-                    new XmlSerializer(pair.Value.GetType()).Serialize(writer, pair.Value);
-                }
-                document.Root.Add(written.Root);
+                var written = new StringWriter();
+                new XmlSerializer(pair.Value.GetType()).Serialize(written, pair.Value);
+                document.Root.Add(XElement.Parse(written.ToString()));
             }
             document.Save(file);
         }
