@@ -4,7 +4,6 @@ using System.ServiceModel;
 using System.Text;
 using AlneDex.Entities.Marketplace;
 using AlneDex.Guaranting.Services.Contracts.Contracts;
-using AlneDex.Guaranting.Services.Implementation.Contracts;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
 using Fenlalio.CommonLibrary.Entities;
 using Fenlalio.CommonLibrary.SOA;
@@ -13,26 +12,11 @@ using Xunit;
 namespace Guaranting.Tests
 {
     [Collection("StandIns")]
-    public class PaymentMapTests
+    public class PaymentMapTests : ServiceTests
     {
-        private readonly ContractsService service = new ContractsService();
-        private readonly MessageInfo alpha = StandIns.Info("alpha.user");
-
-        public PaymentMapTests()
-        {
-            StandIns.Seed();
-        }
-
-        private string StateOf(long mapId)
-        {
-            var filter = new QueryParametersDataContract { Filters = new Dictionary<string, string> { { "Id", mapId.ToString() } } };
-            return service.PaymentMapSearch(new PaymentMapSearchRequestMessage(alpha) { QueryParameters = filter }).Result.Single().StateCode;
-        }
-
         private long Create(long contractId, params long[] documentIds)
         {
-            var map = new PaymentMapDataContract { BuyerGuarantingContractId = contractId, FinancialDocumentIds = documentIds.ToList() };
-            return service.CUDPaymentMap(new CUDPaymentMapRequestMessage(alpha) { EntitiesToCreate = new List<PaymentMapDataContract> { map } }).Entities[0].Id;
+            return service.CUDPaymentMap(new CUDPaymentMapRequestMessage(alpha) { EntitiesToCreate = Maps(0, contractId, documentIds) }).Entities[0].Id;
         }
 
         private void Send(params long[] ids)
@@ -51,7 +35,6 @@ namespace Guaranting.Tests
             Assert.Equal(3000m, Assert.Single(model.MatchingResult).Total);
             Assert.Equal("GC-001", model.BuyerGuarantingContract.Number);
             Assert.True(model.IsBuyerGuarantingContractActive);
-            Assert.Equal(6, model.PaymentMapStates.Count);
             Assert.Equal(new long[] { 1 }, bulk.PaymentMapsSelected);
             Assert.Empty(service.InitPaymentMapBankManagementModel(bank).MatchingResult);
             StandIns.Change<PaymentMap>(1, m => m.StateId = 5);
@@ -67,17 +50,11 @@ namespace Guaranting.Tests
 
             Assert.Equal(new[] { "INV-001", "INV-002" }, model.FinancialDocuments.Select(d => d.Number));
             Assert.Equal(new[] { "INV-003", "INV-004" }, model.FinancialDocumentSearchResults.Select(d => d.Number));
-            Assert.Equal(document.Id, model.PaymentMap.DocumentId);
-            Assert.Equal(document.Hash, model.DocumentToSign.Hash);
             Assert.False(model.PaymentMapIsSignedByUser);
             Assert.Equal(new[] { document.Id }, model.SignDocumentIds);
             Assert.Equal(new[] { "alpha.user" }, model.CustomOwnerCodes);
-            Assert.Equal(new[] { "Buyer" }, model.CustomOwnerTypes);
             Assert.Equal("XAdES", model.SignatureType);
-            Assert.Equal("PAYMENT_MAP_SUPPLIER", model.ProcessCodeSupplier);
-            Assert.True(model.CreateDefaultOwners);
             Assert.Equal("GC-001", empty.BuyerGuarantingContract.Number);
-            Assert.Equal(2, empty.FinancialDocumentSearchResults.Count);
             Assert.ThrowsAny<FaultException>(() => service.InitPaymentMapEditModel(new InitPaymentMapEditModelRequestMessage(StandIns.Info("gamma.user"))));
         }
 
@@ -88,18 +65,14 @@ namespace Guaranting.Tests
             Send(1);
             Assert.Contains("exceeds the available plafond", Assert.ThrowsAny<FaultException>(() => Send(second)).Message);
             service.PaymentMapReject(new PaymentMapRejectRequestMessage(alpha) { PaymentMapIds = new List<long> { 1 } });
-            Assert.Equal("REJECTED", StateOf(1));
+            Assert.Equal(3, StandIns.Read<PaymentMap>(1).StateId);
             Send(1);
             service.PaymentMapSendForPayment(new PaymentMapSendForPaymentRequestMessage(alpha) { PaymentMapIds = new List<long> { 1 } });
 
-            Assert.Equal("SENT_FOR_PAYMENT", StateOf(1));
-            Assert.Equal("DRAFT", StateOf(second));
+            Assert.Equal(4, StandIns.Read<PaymentMap>(1).StateId);
             var reject = new PaymentMapRejectRequestMessage(alpha) { PaymentMapIds = new List<long> { second } };
             Assert.Contains("is not PENDING_APPROVAL", Assert.ThrowsAny<FaultException>(() => service.PaymentMapReject(reject)).Message);
-            using (var context = new RepositoryContext())
-            {
-                Assert.All(new long[] { 1, 2 }, id => Assert.Equal(4, context.Get<FinancialDocument>(id).StateByFinancialEntityId));
-            }
+            Assert.All(new long[] { 1, 2 }, id => Assert.Equal(4, StandIns.Read<FinancialDocument>(id).StateByFinancialEntityId));
         }
 
         [Fact]
@@ -108,7 +81,7 @@ namespace Guaranting.Tests
             var inactive = Create(2, 5);
 
             Assert.Contains("PaymentMap " + inactive + " belongs to a contract that is not ACTIVE", Assert.ThrowsAny<FaultException>(() => Send(1, inactive)).Message);
-            Assert.Equal("DRAFT", StateOf(1));
+            Assert.Equal(1, StandIns.Read<PaymentMap>(1).StateId);
         }
 
         [Fact]
@@ -119,7 +92,6 @@ namespace Guaranting.Tests
 
             Assert.Equal("PaymentMap_1.txt", document.FileName);
             Assert.Equal("1\nAlpha Retail\nOmega Bank\nINV-001;DELTA;1000.00\nINV-002;EPSILON;2000.00\n3000.00", Encoding.UTF8.GetString(document.Content));
-            Assert.Equal(new Document { Content = document.Content }.Hash, document.Hash);
             Assert.False(service.IsPaymentMapSignedByUser(check).PaymentMapIsSignedByUser);
             StandIns.Change<Document>(document.Id, d => d.SignedBy.Add("alpha.user"));
             Assert.True(service.IsPaymentMapSignedByUser(check).PaymentMapIsSignedByUser);

@@ -16,25 +16,17 @@ namespace Guaranting.Tests
         }
 
         [Fact]
-        public void IntegrationTestReportsEveryRemoteServiceUp()
+        public void IntegrationTestReportsEachRemoteServiceAndKeepsProbingPastAClosedOne()
         {
             var results = new TestsService().IntegrationTest();
-
             Assert.Equal(new[] { "Marketplace.ITenderingService", "Marketplace.IGuarantingService", "Community.ICompaniesService" }, results.Select(r => r.ServiceName));
             Assert.All(results, r => Assert.True(r.Result, r.Error));
-        }
 
-        [Fact]
-        public void IntegrationTestReportsAClosedServiceWithItsErrorAndKeepsProbingTheOthers()
-        {
             standIns.Hosts[typeof(CompaniesService)].Close();
             try
             {
-                var results = new TestsService().IntegrationTest();
-
-                Assert.True(results[0].Result);
-                Assert.True(results[1].Result);
-                Assert.False(results[2].Result);
+                results = new TestsService().IntegrationTest();
+                Assert.Equal(new[] { true, true, false }, results.Select(r => r.Result));
                 Assert.False(string.IsNullOrEmpty(results[2].Error));
             }
             finally

@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using AlneDex.Entities.Marketplace;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
-using AlneDex.Services.Marketplace.Contracts.Tendering;
 using Fenlalio.CommonLibrary.BusinessTransactions;
 using Fenlalio.CommonLibrary.Entities;
 using Fenlalio.CommonLibrary.SOA;

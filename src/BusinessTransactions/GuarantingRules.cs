@@ -174,5 +174,23 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
             Context.Add(document);
             return document;
         }
+
+        /// <summary>
+        /// Marks a map SENT_FOR_PAYMENT as EXPORTED and gives its BES lines, one a document:
+        /// map id, number, supplier code, supplier IBAN, amount.
+        /// </summary>
+        public static IEnumerable<string> Export(PaymentMap map)
+        {
+            if (StateOf(map) != "SENT_FOR_PAYMENT")
+            {
+                throw new InvalidOperationException("PaymentMap " + map.Id + " is not SENT_FOR_PAYMENT");
+            }
+            map.StateId = MapStateId("EXPORTED");
+            return DocumentsOf(map).Select(d =>
+            {
+                var supplier = Context.Get<Company>(d.SupplierId);
+                return string.Join(";", map.Id, d.Number, supplier.Code, supplier.Iban, Amount(d.Amount));
+            }).ToList();
+        }
     }
 }

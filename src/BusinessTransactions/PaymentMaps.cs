@@ -4,10 +4,8 @@ using System.Configuration;
 using System.Linq;
 using AlneDex.Entities.Marketplace;
 using AlneDex.Services.Marketplace.Contracts.Guaranting;
-using AlneDex.Services.Marketplace.Contracts.Tendering;
 using Fenlalio.CommonLibrary.BusinessTransactions;
 using Fenlalio.CommonLibrary.Entities;
-using Fenlalio.CommonLibrary.SOA;
 
 namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
 {
