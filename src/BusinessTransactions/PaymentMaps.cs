@@ -100,8 +100,8 @@ namespace AlneDex.Guaranting.Entities.Contracts.BusinessTransactions
         public Document DocumentToSign { get; set; }
         public bool? PaymentMapIsSignedByUser { get; set; }
         public bool? IsBuyerGuarantingContractActive { get; set; }
-        public List<long> SignDocumentIds { get; set; } = new List<long>();
-        public List<long> SignAllDocumentIds { get; set; } = new List<long>();
+        public List<long> SignDocumentIds { get; set; }
+        public List<long> SignAllDocumentIds { get; set; }
         public bool? CreateDefaultOwners { get; set; }
         public List<string> CustomOwnerCodes { get; set; }
         public List<string> CustomOwnerTypes { get; set; }
