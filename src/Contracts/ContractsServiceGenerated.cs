@@ -195,7 +195,17 @@ namespace AlneDex.Guaranting.Services.Implementation.Contracts
 
                 // The remote response object is returned as it is, with no mapping through the
                 // adapter.
-                result = serviceInstance.GuarantingContractSearch(serviceRequest);
+                try
+                {
+                    result = serviceInstance.GuarantingContractSearch(serviceRequest);
+                }
+                catch
+                {
+                    // A failed call can leave the channel faulted, and closing a faulted channel throws
+                    // anew and hides this failure; aborting it first keeps this one.
+                    serviceInstance.Abort();
+                    throw;
+                }
 
             }
 
@@ -428,7 +438,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Contracts
                 // one request.
                 var serviceRequest = new AlneDex.Services.Marketplace.Contracts.Guaranting.CUDPaymentMapRequestMessage(request.Info) { EntitiesToCreate = request.EntitiesToCreate, EntitiesToUpdate = request.EntitiesToUpdate, EntitiesToDelete = request.EntitiesToDelete };
 
-                result = serviceInstance.CUDPaymentMap(serviceRequest);
+                try
+                {
+                    result = serviceInstance.CUDPaymentMap(serviceRequest);
+                }
+                catch
+                {
+                    serviceInstance.Abort();
+                    throw;
+                }
 
             }
 
@@ -454,7 +472,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Contracts
             {
                 var serviceRequest = new AlneDex.Services.Marketplace.Contracts.Tendering.FinancialDocumentSearchRequestMessage(request.Info) { QueryParameters = request.QueryParameters };
 
-                result = serviceInstance.FinancialDocumentSearch(serviceRequest);
+                try
+                {
+                    result = serviceInstance.FinancialDocumentSearch(serviceRequest);
+                }
+                catch
+                {
+                    serviceInstance.Abort();
+                    throw;
+                }
 
             }
 
@@ -581,7 +607,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Contracts
             {
                 var serviceRequest = new AlneDex.Services.Marketplace.Contracts.Guaranting.PaymentMapSearchRequestMessage(request.Info) { QueryParameters = request.QueryParameters };
 
-                result = serviceInstance.PaymentMapSearch(serviceRequest);
+                try
+                {
+                    result = serviceInstance.PaymentMapSearch(serviceRequest);
+                }
+                catch
+                {
+                    serviceInstance.Abort();
+                    throw;
+                }
 
             }
 
@@ -608,7 +642,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Contracts
                 // not reach the companies service.
                 var serviceRequest = new AlneDex.Services.Community.Contracts.Companies.GetCompanyByCodeRequestMessage(request.Info) { Code = request.Code, GetAuditFields = request.GetAuditFields };
 
-                result = serviceInstance.GetCompanyByCode(serviceRequest);
+                try
+                {
+                    result = serviceInstance.GetCompanyByCode(serviceRequest);
+                }
+                catch
+                {
+                    serviceInstance.Abort();
+                    throw;
+                }
 
             }
 

@@ -35,7 +35,17 @@ namespace AlneDex.Guaranting.Services.Implementation.Tests
                 // recorded as a failure too.
                 using (var svc = new TenderingServiceClient())
                 {
-                    svc.Ping();
+                    try
+                    {
+                        svc.Ping();
+                    }
+                    catch
+                    {
+                        // A failed call can leave the channel faulted, and closing a faulted channel
+                        // throws anew and hides this failure; aborting it first keeps this one.
+                        svc.Abort();
+                        throw;
+                    }
                     // Result is set only after Ping returns without throwing.
                     t.Result = true;
                 }
@@ -58,7 +68,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Tests
 
                 using (var svc = new GuarantingServiceClient())
                 {
-                    svc.Ping();
+                    try
+                    {
+                        svc.Ping();
+                    }
+                    catch
+                    {
+                        svc.Abort();
+                        throw;
+                    }
                     t.Result = true;
                 }
             }
@@ -78,7 +96,15 @@ namespace AlneDex.Guaranting.Services.Implementation.Tests
 
                 using (var svc = new CompaniesServiceClient())
                 {
-                    svc.Ping();
+                    try
+                    {
+                        svc.Ping();
+                    }
+                    catch
+                    {
+                        svc.Abort();
+                        throw;
+                    }
                     t.Result = true;
                 }
             }
